@@ -1,0 +1,123 @@
+using AutoMapper;
+using CybeTo.Aplicacao.Interfaces;
+using CybeTo.Dominio.Entidades;
+using CybeTo.Dominio.Validacoes;
+using CybeTo.Infra.Contexto.Interfaces;
+using CybeTo.Api.Model.Requisicao;
+using Newtonsoft.Json;
+using System;
+using System.Net.Http;
+using System.Web;
+using System.Web.Http;
+using System.Web.Http.Cors;
+
+namespace CybeTo.Api.Controllers
+{
+    /// <summary>
+    /// API controller para a classe Csosn.
+    /// </summary>
+    [EnableCors(origins: "*", headers: "*", methods: "*")]
+    [RoutePrefix("api/Csosn")]
+    public class CsosnController : ApiController
+    {
+        private readonly ICsosnAppServico _appServico;
+        private readonly IUnitOfWork _uow;
+
+        public CsosnController(ICsosnAppServico appServico, IUnitOfWork uow)
+        {
+            _appServico = appServico;
+            _uow = uow;
+        }
+        [HttpGet]
+        [Route("Get")]
+        public string Get([FromUri] CsosnModelRequisicao csosnModelRequisicao)
+        {
+            var retorno = string.Empty;
+
+            try
+            {
+                var evento = Mapper.Map<CsosnModelRequisicao, Csosn>(csosnModelRequisicao);
+                var lista = _appServico.BuscarComFiltros(evento);
+
+                retorno = JsonConvert.SerializeObject(lista);
+
+            }
+            catch (Exception)
+            {
+
+                throw;
+            }
+
+
+            return retorno;
+        }
+
+
+        // GET api/<controller>/5
+        public string Get(int id)
+        {
+            return "value";
+        }
+
+        // POST api/<controller>
+        [HttpPost]
+        public IHttpActionResult Post([FromBody] CsosnModelRequisicao csosnModelRequisicao)
+        {
+            ValidationResult retorno = new ValidationResult();
+
+            try
+            {
+
+                var evento = Mapper.Map<CsosnModelRequisicao, Csosn>(csosnModelRequisicao);
+                if (!ModelState.IsValid)
+                {
+                    return Ok(ResponseErrors.RetornarErros(evento, ModelState));
+                }
+                retorno = _appServico.Adicionar(evento);
+
+            }
+            catch (Exception)
+            {
+
+                throw;
+            }
+
+
+            return Ok(retorno);
+        }
+
+        // PUT api/<controller>/5
+        [HttpPut]
+        public IHttpActionResult Put([FromBody] CsosnModelRequisicao csosnModelRequisicao)
+        {
+            ValidationResult retorno = new ValidationResult();
+
+            try
+            {
+
+                var evento = Mapper.Map<CsosnModelRequisicao, Csosn>(csosnModelRequisicao);
+                if (!ModelState.IsValid)
+                {
+                    return Ok(ResponseErrors.RetornarErros(evento, ModelState));
+                }
+
+                retorno = _appServico.Atualizar(evento);
+
+            }
+            catch (Exception)
+            {
+
+                throw;
+            }
+
+            return Ok(retorno);
+        }
+
+
+
+        // DELETE api/<controller>/5
+        public void Delete(int id)
+        {
+        }
+    }
+}

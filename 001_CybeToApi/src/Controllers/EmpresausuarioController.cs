@@ -1,0 +1,109 @@
+using AutoMapper;
+using CybeTo.Api.Model.Requisicao;
+using CybeTo.Aplicacao.Interfaces;
+using CybeTo.Dominio.Entidades;
+using CybeTo.Infra.Contexto.Interfaces;
+using Newtonsoft.Json;
+using System;
+using System.Web.Http;
+using System.Web.Http.Cors;
+
+namespace CybeTo.Api.Controllers
+{
+    [EnableCors(origins: "*", headers: "*", methods: "*")]
+    [RoutePrefix("api/Empresausuario")]
+    public class EmpresausuarioController : ApiController
+    {
+        #region [ Declarações ]
+        private readonly IEmpresausuarioAppServico _appServico;
+        private readonly IUnitOfWork _uow;
+        #endregion
+
+        #region [ Construtores ]
+        public EmpresausuarioController(IEmpresausuarioAppServico appServico, IUnitOfWork uow)
+        {
+            _appServico = appServico;
+            _uow = uow;
+        }
+        #endregion
+
+        #region [ Métodos ]
+
+        [HttpGet]
+        [Route("Get")]
+        public string Get([FromUri]EmpresausuarioModelRequisicao empresausuarioModelRequisicao)
+        {
+            var resultado = string.Empty;
+            try
+            {
+                var entidade = Mapper.Map<EmpresausuarioModelRequisicao, Empresausuario>(empresausuarioModelRequisicao);
+                var entidades = _appServico.BuscarComFiltros(entidade);
+                resultado = JsonConvert.SerializeObject(entidades);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+            return resultado;
+        }
+
+        // GET: api/Empresausuario/5
+        public string Get(int id)
+        {
+            return "value";
+        }
+
+        // POST: api/Empresausuario
+        [HttpPost]
+        public IHttpActionResult Post([FromBody]EmpresausuarioModelRequisicao empresausuarioModelRequisicao)
+        {
+            var valResult = new Dominio.Validacoes.ValidationResult();
+            try
+            {
+                var entidade = Mapper.Map<EmpresausuarioModelRequisicao, Empresausuario>(empresausuarioModelRequisicao);
+
+                if (!ModelState.IsValid)
+                {
+                    return Ok(ResponseErrors.RetornarErros(entidade, ModelState));
+                }
+
+                valResult = _appServico.Adicionar(entidade);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+            return Ok(valResult);
+        }
+
+        // PUT: api/Empresausuario
+        [HttpPut]
+        public IHttpActionResult Put([FromBody]EmpresausuarioModelRequisicao empresausuarioModelRequisicao)
+        {
+            var valResult = new Dominio.Validacoes.ValidationResult();
+            try
+            {
+                var entidade = Mapper.Map<EmpresausuarioModelRequisicao, Empresausuario>(empresausuarioModelRequisicao);
+
+                if (!ModelState.IsValid)
+                {
+                    return Ok(ResponseErrors.RetornarErros(entidade, ModelState));
+                }
+
+                valResult = _appServico.Atualizar(entidade);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+            return Ok(valResult);
+        }
+
+        // DELETE: api/Empresausuario/5
+        public void Delete(int id)
+        {
+
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,109 @@
+using AutoMapper;
+using CybeTo.Api.Model.Requisicao;
+using CybeTo.Aplicacao.Interfaces;
+using CybeTo.Dominio.Entidades;
+using CybeTo.Infra.Contexto.Interfaces;
+using Newtonsoft.Json;
+using System;
+using System.Web.Http;
+using System.Web.Http.Cors;
+
+namespace CybeTo.Api.Controllers
+{
+    [EnableCors(origins: "*", headers: "*", methods: "*")]
+    [RoutePrefix("api/Endereco")]
+    public class EnderecoController : ApiController
+    {
+        #region [ Declarações ]
+        private readonly IEnderecoAppServico _appServico;
+        private readonly IUnitOfWork _uow;
+        #endregion
+
+        #region [ Construtores ]
+        public EnderecoController(IEnderecoAppServico appServico, IUnitOfWork uow)
+        {
+            _appServico = appServico;
+            _uow = uow;
+        }
+        #endregion
+
+        #region [ Métodos ]
+
+        [HttpGet]
+        [Route("Get")]
+        public string Get([FromUri]EnderecoModelRequisicao enderecoModelRequisicao)
+        {
+            var resultado = string.Empty;
+            try
+            {
+                var entidade = Mapper.Map<EnderecoModelRequisicao, Endereco>(enderecoModelRequisicao);
+                var entidades = _appServico.BuscarComFiltros(entidade);
+                resultado = JsonConvert.SerializeObject(entidades);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+            return resultado;
+        }
+
+        // GET: api/Endereco/5
+        public string Get(int id)
+        {
+            return "value";
+        }
+
+        // POST: api/Endereco
+        [HttpPost]
+        public IHttpActionResult Post([FromBody]EnderecoModelRequisicao enderecoModelRequisicao)
+        {
+            var valResult = new Dominio.Validacoes.ValidationResult();
+            try
+            {
+                var entidade = Mapper.Map<EnderecoModelRequisicao, Endereco>(enderecoModelRequisicao);
+
+                if (!ModelState.IsValid)
+                {
+                    return Ok(ResponseErrors.RetornarErros(entidade, ModelState));
+                }
+
+                valResult = _appServico.Adicionar(entidade);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+            return Ok(valResult);
+        }
+
+        // PUT: api/Endereco
+        [HttpPut]
+        public IHttpActionResult Put([FromBody]EnderecoModelRequisicao enderecoModelRequisicao)
+        {
+            var valResult = new Dominio.Validacoes.ValidationResult();
+            try
+            {
+                var entidade = Mapper.Map<EnderecoModelRequisicao, Endereco>(enderecoModelRequisicao);
+
+                if (!ModelState.IsValid)
+                {
+                    return Ok(ResponseErrors.RetornarErros(entidade, ModelState));
+                }
+
+                valResult = _appServico.Atualizar(entidade);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+            return Ok(valResult);
+        }
+
+        // DELETE: api/Endereco/5
+        public void Delete(int id)
+        {
+
+        }
+        #endregion
+    }
+}

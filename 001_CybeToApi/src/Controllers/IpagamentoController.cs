@@ -1,0 +1,115 @@
+using CybeTo.Api.Model.Requisicao;
+using CybeTo.Api.Model.Resposta;
+using CybeTo.Api.Model.Comum;
+using CybeTo.Aplicacao.Interfaces;
+using CybeTo.Dominio.Entidades;
+using CybeTo.Infra.Contexto.Interfaces;
+using System;
+using System.Web.Http;
+using AutoMapper;
+using CybeTo.Api.Model.Resposta.Comum;
+using Newtonsoft.Json;
+using System.Web.Http.Cors;
+namespace CybeTo.Api.Controllers
+{
+    /// <summary>
+    /// Every action in this controller answers cross-origin calls from any origin, with any header
+    /// and any method.
+    /// </summary>
+    [EnableCors(origins: "*", headers: "*", methods: "*")]
+    [RoutePrefix("api/Ipagamento")]
+    public class IpagamentoController : ApiController
+    {
+        private readonly IIpagamentoAppServico _appServico;
+        private readonly IUnitOfWork _uow;
+
+        public IpagamentoController(IIpagamentoAppServico appServico, IUnitOfWork uow)
+        {
+            _appServico = appServico;
+            _uow = uow;
+        }
+
+
+        /// <summary>
+        /// The filters arrive in the query string and are mapped onto the entity type, so the
+        /// service filters on entity fields.
+        /// </summary>
+        [HttpGet]
+        [Route("Get")]
+        public string Get([FromUri]IpagamentoModelRequisicao ipagamentoModelRequisicao)
+        {
+            string retorno = string.Empty;
+            try
+            {
+                var model = Mapper.Map<IpagamentoModelRequisicao, Ipagamento>(ipagamentoModelRequisicao);
+                var listUser = _appServico.BuscarComFiltros(model);
+                // The result is serialized here with Newtonsoft, so the action returns the JSON as
+                // a string.
+                retorno = JsonConvert.SerializeObject(listUser);
+            }
+            catch (Exception ex)
+            {
+                throw;
+            }
+            return retorno;
+        }
+
+        public string Get(int id)
+        {
+            return "value";
+        }
+
+        [HttpPost]
+        public IHttpActionResult Post([FromBody] IpagamentoModelRequisicao ipagamentoModelRequisicao)
+        {
+            var validationResult = new Dominio.Validacoes.ValidationResult();
+            try
+            {
+                // The mapping runs before the ModelState check because RetornarErros needs the
+                // mapped entity alongside the binding errors.
+                var model = Mapper.Map<IpagamentoModelRequisicao, Ipagamento>(ipagamentoModelRequisicao);
+                if (!ModelState.IsValid)
+                {
+                    // Binding errors are sent back with status 200, so clients must read the body
+                    // to tell failure from success.
+                    return Ok(ResponseErrors.RetornarErros(model, ModelState));
+                }
+
+                validationResult = _appServico.Adicionar(model);
+            }
+            catch (Exception ex)
+            {
+                throw;
+            }
+            // Errors from the service's own validation come back in this result, also with status
+            // 200.
+            return Ok(validationResult);
+        }
+
+        [HttpPut]
+        public IHttpActionResult Put([FromBody] IpagamentoModelRequisicao ipagamentoModelRequisicao)
+        {
+            var validationResult = new Dominio.Validacoes.ValidationResult();
+            try
+            {
+                var model = Mapper.Map<IpagamentoModelRequisicao, Ipagamento>(ipagamentoModelRequisicao);
+                if (!ModelState.IsValid)
+                {
+                    return Ok(ResponseErrors.RetornarErros(model, ModelState));
+                }
+
+                validationResult = _appServico.Atualizar(model);
+            }
+            catch (Exception ex)
+            {
+                throw;
+            }
+            return Ok(validationResult);
+        }
+
+        public void Delete(int id)
+        {
+        }
+
+    }
+}

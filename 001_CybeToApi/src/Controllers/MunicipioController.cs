@@ -1,0 +1,132 @@
+using CybeTo.Api.Model.Requisicao;
+using CybeTo.Api.Model.Resposta;
+using CybeTo.Api.Model.Comum;
+using CybeTo.Aplicacao.Interfaces;
+using CybeTo.Dominio.Entidades;
+using CybeTo.Infra.Contexto.Interfaces;
+using System;
+using System.Collections.Generic;
+using System.Web.Http;
+using AutoMapper;
+using CybeTo.Api.Model.Resposta.Comum;
+using Newtonsoft.Json;
+using System.Web.Http.Cors;
+namespace CybeTo.Api.Controllers
+{
+    /// <summary>
+    /// Every action in this controller answers cross-origin calls from any origin, with any header
+    /// and any method.
+    /// </summary>
+    [EnableCors(origins: "*", headers: "*", methods: "*")]
+    [RoutePrefix("api/Municipio")]
+    public class MunicipioController : ApiController
+    {
+        private readonly IMunicipioAppServico _appServico;
+        private readonly IUnitOfWork _uow;
+
+        public MunicipioController(IMunicipioAppServico appServico, IUnitOfWork uow)
+        {
+            _appServico = appServico;
+            _uow = uow;
+        }
+
+
+        /// <summary>
+        /// The filters come from the query string and are mapped onto the entity, so the search
+        /// runs on entity fields.
+        /// </summary>
+        [HttpGet]
+        [Route("Get")]
+        public string Get([FromUri]MunicipioModelRequisicao municipioModelRequisicao)
+        {
+            string retorno = string.Empty;
+            try
+            {
+                var model = Mapper.Map<MunicipioModelRequisicao, Municipio>(municipioModelRequisicao);
+                var listUser = _appServico.BuscarComFiltros(model);
+                // The list is serialized with Newtonsoft here, and the action returns that JSON
+                // text as a string.
+                retorno = JsonConvert.SerializeObject(listUser);
+            }
+            catch (Exception ex)
+            {
+                throw;
+            }
+            return retorno;
+        }
+
+        [HttpGet]
+        [Route("GetCities")]
+        public IHttpActionResult GetCities([FromUri]long idEstado)
+        {
+            IEnumerable<DomainModel> retorno;
+            try
+            {
+                // The filter entity sets only IdEstado. Every other field keeps its default, so
+                // the state is the only criterion the caller supplies.
+                var Municipios = _appServico.BuscarComFiltros(new Municipio{IdEstado= idEstado});
+                // The cities are mapped to DomainModel, so the response carries only the fields
+                // that this mapping copies.
+                retorno = Mapper.Map<IEnumerable<Municipio>, IEnumerable<DomainModel>>(Municipios);
+            }
+            catch (Exception ex)
+            {
+                throw;
+            }
+            return Ok(retorno);
+        }
+
+        [HttpPost]
+        public IHttpActionResult Post([FromBody] MunicipioModelRequisicao municipioModelRequisicao)
+        {
+            var validationResult = new Dominio.Validacoes.ValidationResult();
+            try
+            {
+                // The mapping runs before the ModelState check because RetornarErros takes the
+                // mapped entity along with ModelState.
+                var model = Mapper.Map<MunicipioModelRequisicao, Municipio>(municipioModelRequisicao);
+                if (!ModelState.IsValid)
+                {
+                    // Binding errors are returned with status 200, so clients must read the body
+                    // to tell failure from success.
+                    return Ok(ResponseErrors.RetornarErros(model, ModelState));
+                }
+
+                validationResult = _appServico.Adicionar(model);
+            }
+            catch (Exception ex)
+            {
+                throw;
+            }
+            // Errors from the service's own validation come back inside this result with status
+            // 200.
+            return Ok(validationResult);
+        }
+
+        [HttpPut]
+        public IHttpActionResult Put([FromBody] MunicipioModelRequisicao municipioModelRequisicao)
+        {
+            var validationResult = new Dominio.Validacoes.ValidationResult();
+            try
+            {
+                var model = Mapper.Map<MunicipioModelRequisicao, Municipio>(municipioModelRequisicao);
+                if (!ModelState.IsValid)
+                {
+                    return Ok(ResponseErrors.RetornarErros(model, ModelState));
+                }
+
+                validationResult = _appServico.Atualizar(model);
+            }
+            catch (Exception ex)
+            {
+                throw;
+            }
+            return Ok(validationResult);
+        }
+
+        public void Delete(int id)
+        {
+        }
+
+    }
+}

@@ -1,0 +1,15 @@
+using System.Web.Http;
+using CybeTo.Api.Mappers;
+
+namespace CybeTo.Api
+{
+    public class WebApiApplication : System.Web.HttpApplication
+    {
+        protected void Application_Start()
+        {
+            GlobalConfiguration.Configure(WebApiConfig.Register);
+            // Runs once at start-up, before any request calls Mapper.Map.
+            AutoMapperConfig.RegisterMappings();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using System.Data;
+using CybeTo.Dominio.Entidades;
+using CybeTo.Dominio.Interfaces.Repositorio.Comum;
+
+namespace CybeTo.Dominio.Interfaces.Repositorio
+{
+    /// <summary>
+    /// Repository for Regimeempresa rows, adding a filter-based search to the shared CRUD contract.
+    /// </summary>
+    public interface IRegimeempresaRepositorio : IRepositorio<Regimeempresa>
+    {
+        /// <summary>
+        /// Fields set on the filter entity narrow the search; a null transaction runs it
+        /// standalone.
+        /// </summary>
+        IEnumerable<Regimeempresa> BuscarComFiltros(Regimeempresa regimeempresaSearchFilter, IDbTransaction transaction = null);
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.Data;
+using CybeTo.Dominio.Entidades;
+using CybeTo.Dominio.Interfaces.Repositorio.Comum;
+
+namespace CybeTo.Dominio.Interfaces.Repositorio
+{
+    /// <summary>
+    /// Repository for Transportadora rows, adding a filter-based search to the shared CRUD
+    /// contract.
+    /// </summary>
+    public interface ITransportadoraRepositorio : IRepositorio<Transportadora>
+    {
+        /// <summary>
+        /// Fields set on the filter entity narrow the search; a null transaction runs it
+        /// standalone.
+        /// </summary>
+        IEnumerable<Transportadora> BuscarComFiltros(Transportadora transportadoraSearchFilter, IDbTransaction transaction = null);
+    }
+}

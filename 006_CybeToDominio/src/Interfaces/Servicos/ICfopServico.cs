@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Data;
+using CybeTo.Dominio.Entidades;
+using CybeTo.Dominio.Interfaces.Servicos.Comum;
+
+namespace CybeTo.Dominio.Interfaces.Servicos
+{
+    /// <summary>
+    /// Service for Cfop; writes return a ValidationResult instead of a raw flag.
+    /// </summary>
+    public interface ICfopServico : IServico<Cfop>
+    {
+        /// <summary>
+        /// Fields set on the filter entity narrow the search; null transaction runs standalone.
+        /// </summary>
+        IEnumerable<Cfop> BuscarComFiltros(Cfop cfopSearchFilter, IDbTransaction transaction = null);
+    }
+}

@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Data;
+using CybeTo.Dominio.Entidades;
+using CybeTo.Dominio.Interfaces.Servicos.Comum;
+
+namespace CybeTo.Dominio.Interfaces.Servicos
+{
+    /// <summary>
+    /// Service for Infe; writes return a ValidationResult instead of a raw flag.
+    /// </summary>
+    public interface IInfeServico : IServico<Infe>
+    {
+        /// <summary>
+        /// Fields set on the filter entity narrow the search; null transaction runs standalone.
+        /// </summary>
+        IEnumerable<Infe> BuscarComFiltros(Infe infeSearchFilter, IDbTransaction transaction = null);
+    }
+}

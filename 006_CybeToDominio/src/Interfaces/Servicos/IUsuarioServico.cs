@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using System.Data;
+using CybeTo.Dominio.Entidades;
+using CybeTo.Dominio.Interfaces.Servicos.Comum;
+
+namespace CybeTo.Dominio.Interfaces.Servicos
+{
+    /// <summary>
+    /// Service for Usuario; writes return a ValidationResult instead of a raw flag.
+    /// </summary>
+    public interface IUsuarioServico : IServico<Usuario>
+    {
+        /// <summary>
+        /// Fields set on the filter entity narrow the search; null transaction runs standalone.
+        /// </summary>
+        IEnumerable<Usuario> BuscarComFiltros(Usuario usuarioSearchFilter, IDbTransaction transaction = null);
+    }
+}
