@@ -4,7 +4,8 @@ using FluentValidation.Attributes;
 namespace CybeTo.Api.Model.Requisicao
 {
     /// <summary>
-    /// Bound to UsuarioValidator, which declares no rules, so every field passes unchecked.
+    /// Bound to UsuarioValidator, which requires the e-mail, the password, UsuarioDesde,
+    /// UsuarioAtivo and UsuarioExcluido.
     /// </summary>
     [Validator(typeof(UsuarioValidator))]
     public class UsuarioModelRequisicao
@@ -12,7 +13,7 @@ namespace CybeTo.Api.Model.Requisicao
         public long idUsuario { get; set; }
         public string UsuarioEmail { get; set; }
         /// <summary>
-        /// The password field carries no length or presence rule.
+        /// The password must be given, with at most 255 characters.
         /// </summary>
         public string UsuarioSenha { get; set; }
         public DateTime UsuarioDesde { get; set; }

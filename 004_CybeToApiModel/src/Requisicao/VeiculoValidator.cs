@@ -1,4 +1,5 @@
 using CybeTo.Api.Model.Requisicao;
+using FluentValidation;
 
 namespace CybeTo.Api.Model.Requisicao
 {
