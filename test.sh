@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
-# Builds every part, starts MariaDB with the schema, and runs all tests under Mono with the xunit
-# console runner.
+# Builds every part, starts MariaDB with the schema and the program as start.sh does, and runs all
+# tests under Mono with the xunit console runner.
 set -euo pipefail
 cd "$(dirname "$0")"
 . scripts/servicos.sh
@@ -8,5 +8,6 @@ trap parar_servicos EXIT
 
 dotnet build CybeTo.sln -nologo -v q
 iniciar_banco limpo
+iniciar_web
 pacotes="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"
 mono "$pacotes/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" tests/CybeTo.Tests/bin/CybeTo.Tests.dll

@@ -3,6 +3,9 @@
 RAIZ="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 RUN="$RAIZ/.run"
 PIDS=()
+PORTA_WEB="${PORTA_WEB:-8080}"
+PORTA_FASTCGI="${PORTA_FASTCGI:-9000}"
+export URL_BASE="http://127.0.0.1:$PORTA_WEB"
 
 # One value of the connection string "Connection" in the program's Web.config, e.g. Port.
 conexao() {
@@ -37,6 +40,41 @@ iniciar_banco() {
         echo "GRANT ALL ON cloudnfesatcfe.* TO '$(conexao Uid)'@'127.0.0.1';"
         cat "$RAIZ/002_CybeToInfraContexto/sql/cloudnfesatcfe.sql"
     } | mariadb --socket="$socket" -uroot
+}
+
+# The web part under fastcgi-mono-server4, behind nginx on $URL_BASE; up once GetStates answers.
+iniciar_web() {
+    local web="$RAIZ/001_CybeToApi/src" ng="$RUN/nginx"
+    mkdir -p "$ng/tmp"
+    cat >"$ng/nginx.conf" <<CONF
+daemon off;
+worker_processes 1;
+pid $ng/nginx.pid;
+error_log $ng/error.log;
+events { worker_connections 256; }
+http {
+    access_log $ng/access.log;
+    client_body_temp_path $ng/tmp; fastcgi_temp_path $ng/tmp; proxy_temp_path $ng/tmp; uwsgi_temp_path $ng/tmp; scgi_temp_path $ng/tmp;
+    client_max_body_size 20m;
+    server {
+        listen 127.0.0.1:$PORTA_WEB;
+        root $web;
+        location / {
+            include /etc/nginx/fastcgi_params;
+            fastcgi_param PATH_INFO "";
+            fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+            fastcgi_pass 127.0.0.1:$PORTA_FASTCGI;
+        }
+    }
+}
+CONF
+    # MONO_IOMAP=all lets the backslash path in SwaggerConfig stand.
+    (cd "$web" && MONO_IOMAP=all exec fastcgi-mono-server4 /applications=/:"$web" /socket=tcp:127.0.0.1:"$PORTA_FASTCGI" \
+        >"$RUN/fastcgi.log" 2>&1) &
+    PIDS+=($!)
+    nginx -c "$ng/nginx.conf" -p "$ng" >"$RUN/nginx.log" 2>&1 &
+    PIDS+=($!)
+    esperar curl -sf "$URL_BASE/api/Estado/GetStates"
 }
 
 parar_servicos() {

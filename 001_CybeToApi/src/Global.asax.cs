@@ -8,6 +8,7 @@ namespace CybeTo.Api
         protected void Application_Start()
         {
             GlobalConfiguration.Configure(WebApiConfig.Register);
+            App_Start.SimpleInjectorWebApiInitializer.Initialize();
             // Runs once at start-up, before any request calls Mapper.Map.
             AutoMapperConfig.RegisterMappings();
         }

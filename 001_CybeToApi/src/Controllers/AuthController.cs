@@ -6,7 +6,6 @@ using CybeTo.Infra.Contexto.Interfaces;
 using Microsoft.IdentityModel.Tokens;
 using System;
 using System.Configuration;
-using Users.Api.Helpers;
 using CybeTo.Api.Model.Requisicao;
 using System.Collections.Generic;
 using System.IdentityModel.Tokens.Jwt;

@@ -10,7 +10,6 @@ using System.Net.Http;
 using System.Web;
 using System.Web.Http;
 using System.Web.Http.Cors;
-using CybeTo.Dominio.Utils;
 
 namespace CybeTo.Api.Controllers
 {

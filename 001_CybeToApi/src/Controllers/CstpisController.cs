@@ -6,12 +6,10 @@ using System.Net.Http;
 using System.Web.Http.Cors;
 using CybeTo.Dominio.Entidades;
 using CybeTo.Aplicacao.Interfaces;
-using CybeTo.Dominio.Notificacoes;
 using CybeTo.Dominio.Validacoes;
 using CybeTo.Api.Model.Comum;
 using CybeTo.Api.Model.Requisicao;
 using CybeTo.Infra.Contexto.Interfaces;
-using CybeTo.Infra.Contexto.Comum;
 
 namespace CybeTo.Api.Controllers
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net.Http;
 using System.Web.Http;
 using CybeTo.Api.Model.Comum;
-using CybeTo.Api.Model.Msg;
 using CybeTo.Aplicacao.Interfaces;
 using CybeTo.Dominio.Entidades;
 using CybeTo.Infra.Contexto.Interfaces;

@@ -1,7 +1,6 @@
 namespace CybeTo.Api.Controllers
 {
     using Aplicacao.Interfaces;
-    using Comum;
     using Infra.Contexto.Interfaces;
     using Newtonsoft.Json;
     using System;

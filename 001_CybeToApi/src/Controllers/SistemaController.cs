@@ -1,14 +1,12 @@
 namespace CybeTo.Api.Controllers
 {
     using Aplicacao.Interfaces;
-    using Comum;
     using Infra.Contexto.Interfaces;
     using Newtonsoft.Json;
     using System;
     using System.Web.Http;
     using static CybeTo.Api.Model.Requisicao.SistemaModelRequisicao;
     using static CybeTo.Api.Model.Requisicao.UnidadeModelRequisicao;
-    using static CybeTo.Api.Model.Resposta.SistemaModelResposta;
     using static Dominio.Entidades.Sistema;
     using System.Web.Http.Cors;
     using AutoMapper;
@@ -17,7 +15,6 @@ namespace CybeTo.Api.Controllers
     using CybeTo.Aplicacao.Interfaces.Comum;
     using CybeTo.Dominio.Entidades;
     using CybeTo.Dominio.Validacoes;
-    using CybeTo.Infra.CrossCutting.Comum;
 
     [EnableCors(origins: "*", headers: "*", methods: "*")]
     [RoutePrefix("api/Sistema")]

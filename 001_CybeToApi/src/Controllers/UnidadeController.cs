@@ -1,13 +1,11 @@
 namespace CybeTo.Api.Controllers
 {
     using Aplicacao.Interfaces;
-    using Comum;
     using Infra.Contexto.Interfaces;
     using Newtonsoft.Json;
     using System;
     using System.Web.Http;
     using static CybeTo.Api.Model.Requisicao.UnidadeModelRequisicao;
-    using static CybeTo.Api.Model.Resposta.UnidadeModelResposta;
     using static Dominio.Entidades.Unidade;
     using System.Web.Http.Cors;
     using AutoMapper;
@@ -16,7 +14,6 @@ namespace CybeTo.Api.Controllers
     using CybeTo.Aplicacao.Interfaces.Comum;
     using CybeTo.Dominio.Entidades;
     using CybeTo.Dominio.Validacoes;
-    using CybeTo.Infra.CrossCutting.Comum;
 
     [EnableCors(origins: "*", headers: "*", methods: "*")]
     [RoutePrefix("api/Unidade")]

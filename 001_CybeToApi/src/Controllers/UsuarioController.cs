@@ -1,7 +1,6 @@
 namespace CybeTo.Api.Controllers
 {
     using Aplicacao.Interfaces;
-    using Comum;
     using Infra.Contexto.Interfaces;
     using Newtonsoft.Json;
     using System;
@@ -9,7 +8,6 @@ namespace CybeTo.Api.Controllers
     using System.Web.Http;
     using static CybeTo.Api.Model.Requisicao.UsuarioModelRequisicao;
     using static CybeTo.Api.Model.Requisicao.UnidadeModelRequisicao;
-    using static CybeTo.Api.Model.Resposta.UsuarioModelResposta;
     using static Dominio.Entidades.Usuario;
     using System.Web.Http.Cors;
     using AutoMapper;
@@ -18,7 +16,6 @@ namespace CybeTo.Api.Controllers
     using CybeTo.Aplicacao.Interfaces.Comum;
     using CybeTo.Dominio.Entidades;
     using CybeTo.Dominio.Validacoes;
-    using CybeTo.Infra.CrossCutting.Comum;
     using CybeTo.Api.Model.Resposta;
 
     [EnableCors(origins: "*", headers: "*", methods: "*")]

@@ -8,7 +8,6 @@ using CybeTo.Api.Model.Resposta;
 using CybeTo.Dominio.Validacoes;
 using Newtonsoft.Json;
 using AutoMapper;
-using CybeTo.Dominio.Notificacoes;
 using CybeTo.Dominio.Entidades;
 using CybeTo.Api.Model.Comum;
 using CybeTo.Infra.Contexto.Interfaces;

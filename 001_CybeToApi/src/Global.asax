@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="CybeTo.Api.WebApiApplication" Language="C#" %>
