@@ -106,6 +106,9 @@ namespace CybeTo.Api.Controllers
 
         public void Delete(int id)
         {
+            var entidade = _appEmpresaServico.ObterPorId(id);
+            if (entidade != null)
+                _appEmpresaServico.Deletar(entidade);
         }
 
         [HttpPost]

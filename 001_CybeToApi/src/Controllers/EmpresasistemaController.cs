@@ -48,7 +48,7 @@ namespace CybeTo.Api.Controllers
         // GET: api/Empresasistema/5
         public string Get(int id)
         {
-            return "value";
+            return JsonConvert.SerializeObject(_appServico.ObterPorId(id));
         }
 
         // POST: api/Empresasistema
@@ -100,7 +100,9 @@ namespace CybeTo.Api.Controllers
         // DELETE: api/Empresasistema/5
         public void Delete(int id)
         {
-
+            var entidade = _appServico.ObterPorId(id);
+            if (entidade != null)
+                _appServico.Deletar(entidade);
         }
     }
     #endregion

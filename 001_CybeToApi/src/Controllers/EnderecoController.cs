@@ -50,7 +50,7 @@ namespace CybeTo.Api.Controllers
         // GET: api/Endereco/5
         public string Get(int id)
         {
-            return "value";
+            return JsonConvert.SerializeObject(_appServico.ObterPorId(id));
         }
 
         // POST: api/Endereco
@@ -102,7 +102,9 @@ namespace CybeTo.Api.Controllers
         // DELETE: api/Endereco/5
         public void Delete(int id)
         {
-
+            var entidade = _appServico.ObterPorId(id);
+            if (entidade != null)
+                _appServico.Deletar(entidade);
         }
         #endregion
     }

@@ -116,7 +116,9 @@ namespace CybeTo.Api.Controllers
         // DELETE: api/Estado/5
         public void Delete(int id)
         {
-
+            var entidade = _appServico.ObterPorId(id);
+            if (entidade != null)
+                _appServico.Deletar(entidade);
         }
         #endregion
     }

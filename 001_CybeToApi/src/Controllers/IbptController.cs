@@ -44,7 +44,7 @@ namespace CybeTo.Api.Controllers
         // GET: api/Ibpt/5
         public string Get(int id)
         {
-            return "value";
+            return JsonConvert.SerializeObject(_appServico.ObterPorId(id));
         }
 
         // POST: api/Ibpt
@@ -96,7 +96,9 @@ namespace CybeTo.Api.Controllers
         // DELETE: api/Ibpt/5
         public void Delete(int id)
         {
-
+            var entidade = _appServico.ObterPorId(id);
+            if (entidade != null)
+                _appServico.Deletar(entidade);
         }
     }
 }

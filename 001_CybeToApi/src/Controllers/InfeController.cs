@@ -49,7 +49,7 @@ namespace CybeTo.Api.Controllers
         // GET: api/Infe/5
         public string Get(int id)
         {
-            return "value";
+            return JsonConvert.SerializeObject(_appServico.ObterPorId(id));
         }
 
         // POST: api/Infe
@@ -101,7 +101,9 @@ namespace CybeTo.Api.Controllers
         // DELETE: api/Infe/5
         public void Delete(int id)
         {
-
+            var entidade = _appServico.ObterPorId(id);
+            if (entidade != null)
+                _appServico.Deletar(entidade);
         }
         #endregion
     }

@@ -56,7 +56,7 @@ namespace CybeTo.Api.Controllers
 
         public string Get(int id)
         {
-            return "value";
+            return JsonConvert.SerializeObject(_appServico.ObterPorId(id));
         }
 
         [HttpPost]
@@ -109,6 +109,9 @@ namespace CybeTo.Api.Controllers
 
         public void Delete(int id)
         {
+            var entidade = _appServico.ObterPorId(id);
+            if (entidade != null)
+                _appServico.Deletar(entidade);
         }
 
     }

@@ -66,7 +66,7 @@ namespace CybeTo.Api.Controllers
 
         public string Get(int id)
         {
-            return "value";
+            return JsonConvert.SerializeObject(_appServico.ObterPorId(id));
         }
 
         // POST api/<controller>
@@ -120,6 +120,9 @@ namespace CybeTo.Api.Controllers
         // DELETE api/<controller>/5
         public void Delete(int id)
         {
+            var entidade = _appServico.ObterPorId(id);
+            if (entidade != null)
+                _appServico.Deletar(entidade);
         }
     }
 }

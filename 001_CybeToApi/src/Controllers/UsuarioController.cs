@@ -118,6 +118,9 @@ namespace CybeTo.Api.Controllers
 
         public void Delete(int id)
         {
+            var entidade = _appServico.ObterPorId(id);
+            if (entidade != null)
+                _appServico.Deletar(entidade);
         }
 
     }

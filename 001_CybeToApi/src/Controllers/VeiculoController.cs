@@ -62,7 +62,7 @@ namespace CybeTo.Api.Controllers
         // GET: api/Veiculo/5
         public string Get(int id)
         {
-            return "value";
+            return JsonConvert.SerializeObject(_appServico.ObterPorId(id));
         }
 
         // POST: api/Veiculo
@@ -118,6 +118,9 @@ namespace CybeTo.Api.Controllers
         // DELETE: api/Veiculo/5
         public void Delete(int id)
         {
+            var entidade = _appServico.ObterPorId(id);
+            if (entidade != null)
+                _appServico.Deletar(entidade);
         }
     }
 }

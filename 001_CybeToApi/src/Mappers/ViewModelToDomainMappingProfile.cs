@@ -12,6 +12,9 @@ namespace CybeTo.Api.Mappers
         {
             // Maps by matching member names, mirroring the map in DomainToViewModelMappingProfile.
             CreateMap<Model.Requisicao.UsuarioModelRequisicao, Dominio.Entidades.Usuario>();
+            // The item's invoice id also arrives as idNfeInf, the name the model once gave it.
+            CreateMap<Model.Requisicao.InfeModelRequisicao, Dominio.Entidades.Infe>()
+                .ForMember(dest => dest.IdNfe, opts => opts.MapFrom(src => src.IdNfe != 0 ? src.IdNfe : src.idNfeInf));
         }
     }
 }

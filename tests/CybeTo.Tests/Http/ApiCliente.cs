@@ -31,8 +31,7 @@ namespace CybeTo.Tests.Http
                 throw new InvalidOperationException(metodo + " " + caminho + " answered " + (int)resposta.StatusCode + ": " + texto);
             var json = JToken.Parse(texto);
             // The search and get-by-id actions return the JSON text of their result as a string.
-            return json.Type == JTokenType.String && ((string)json).Trim().StartsWith("[") || json.Type == JTokenType.String && ((string)json).Trim().StartsWith("{")
-                ? JToken.Parse((string)json) : json;
+            return json.Type == JTokenType.String ? JToken.Parse((string)json) : json;
         }
 
         public static JToken Get(string caminho) => Json(HttpMethod.Get, caminho);
