@@ -8,6 +8,7 @@ trap parar_servicos EXIT
 
 dotnet build CybeTo.sln -nologo -v q
 iniciar_banco limpo
+iniciar_externos
 iniciar_web
 pacotes="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')"
 mono "$pacotes/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe" tests/CybeTo.Tests/bin/CybeTo.Tests.dll

@@ -6,6 +6,8 @@ PIDS=()
 PORTA_WEB="${PORTA_WEB:-8080}"
 PORTA_FASTCGI="${PORTA_FASTCGI:-9000}"
 export URL_BASE="http://127.0.0.1:$PORTA_WEB"
+export PASTA_WEB="$RAIZ/001_CybeToApi/src"
+export PASTA_EMAILS="$RUN/emails"
 
 # One value of the connection string "Connection" in the program's Web.config, e.g. Port.
 conexao() {
@@ -42,9 +44,19 @@ iniciar_banco() {
     } | mariadb --socket="$socket" -uroot
 }
 
+# The stand-in for ReceitaWS, ViaCEP and SendGrid, on the port that Web.config's ViaCEP names;
+# it keeps each mail it accepts in $PASTA_EMAILS.
+iniciar_externos() {
+    local porta
+    porta=$(sed -n 's/.*key="ViaCEP" value="http:\/\/127.0.0.1:\([0-9]*\)".*/\1/p' "$PASTA_WEB/Web.config")
+    mono "$RAIZ/stubs/ServicosExternos/bin/ServicosExternos.exe" "$porta" "$PASTA_EMAILS" >"$RUN/externos.log" 2>&1 &
+    PIDS+=($!)
+    esperar curl -s -o /dev/null "http://127.0.0.1:$porta/"
+}
+
 # The web part under fastcgi-mono-server4, behind nginx on $URL_BASE; up once GetStates answers.
 iniciar_web() {
-    local web="$RAIZ/001_CybeToApi/src" ng="$RUN/nginx"
+    local web="$PASTA_WEB" ng="$RUN/nginx"
     mkdir -p "$ng/tmp"
     cat >"$ng/nginx.conf" <<CONF
 daemon off;

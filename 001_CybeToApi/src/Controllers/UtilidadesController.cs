@@ -10,6 +10,7 @@ using SendGrid;
 using SendGrid.Helpers.Mail;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -53,7 +54,7 @@ namespace CybeTo.Api.Controllers
                 bool enviado = false;
 
                 string apiKey = "YOUR_SENDGRID_API_KEY";
-                var client = new SendGridClient(apiKey);
+                var client = new SendGridClient(apiKey, ConfigurationManager.AppSettings["SendGridHost"]);
 
                 var from = new EmailAddress(emailModelRequisicao.Email, emailModelRequisicao.Nome);
                 var subject = "Contato do site";
@@ -118,7 +119,7 @@ namespace CybeTo.Api.Controllers
                 }
 
                 // Consultar via ReceitaWS
-                HttpResponseMessage response = await client.GetAsync("https://www.receitaws.com.br/v1/cnpj/" + cnpj);
+                HttpResponseMessage response = await client.GetAsync(ConfigurationManager.AppSettings["ReceitaWS"] + "/v1/cnpj/" + cnpj);
 
                 if (response.IsSuccessStatusCode)
                     cnpjModelResponse = await response.Content.ReadAsAsync<CnpjModelResponse>();
@@ -171,12 +172,13 @@ namespace CybeTo.Api.Controllers
             {
                 if(!Utilities.IsCep(cep))
                 {
+                    cepModelResponse.Errors = new List<string>();
                     cepModelResponse.Errors.Add("Cep inválido");
 
                     return Ok(cepModelResponse);
                 }
 
-                HttpResponseMessage response = await client.GetAsync("https://viacep.com.br/ws/" + cep + "/json/");
+                HttpResponseMessage response = await client.GetAsync(ConfigurationManager.AppSettings["ViaCEP"] + "/ws/" + cep + "/json/");
 
                 if (response.IsSuccessStatusCode)
                     cepModelResponse = await response.Content.ReadAsAsync<CepModelResponse>();
@@ -232,7 +234,7 @@ namespace CybeTo.Api.Controllers
                 return Request.CreateResponse(HttpStatusCode.BadRequest, ex.Message);
             }
 
-            return null;
+            return Request.CreateResponse(HttpStatusCode.Created, imageName);
         }
 
         static HttpClient client = new HttpClient();
