@@ -68,6 +68,7 @@ http {
     access_log $ng/access.log;
     client_body_temp_path $ng/tmp; fastcgi_temp_path $ng/tmp; proxy_temp_path $ng/tmp; uwsgi_temp_path $ng/tmp; scgi_temp_path $ng/tmp;
     client_max_body_size 20m;
+    client_body_buffer_size 20m;
     server {
         listen 127.0.0.1:$PORTA_WEB;
         root $web;
