@@ -5,6 +5,9 @@ using CybeTo.Infra.Contexto;
 using CybeTo.Infra.Repositorio.Dapper;
 using Xunit;
 
+// The tests share one database and one running program, and some count whole tables: one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace CybeTo.Tests
 {
     /// <summary>

@@ -16,7 +16,7 @@ namespace CybeTo.Aplicacao.Comum
     public class AppServico<TEntity> : IAppServico<TEntity> where TEntity : class
     {
         private readonly IServico<TEntity> _servico;
-        protected readonly IUnitOfWork _uow;
+        private readonly IUnitOfWork _uow;
 
         #region [ CONSTRUTOR ]
 
