@@ -20,7 +20,7 @@ namespace CybeTo.Tests.Http
         {
             Nome = "Comércio " + Unico(), Fantasia = "Loja", CNPJ = cnpj, IE = "110042490114", Cep = cep,
             Logradouro = "Avenida Paulista", Numero = "1000", Bairro = "Bela Vista", IdIBGE = 3550308, CRT = 1,
-            UsuarioEmail = email, UsuarioSenha = "segredo", Abertura = "2020-01-15"
+            UsuarioEmail = email, UsuarioSenha = "segredo", Abertura = "15/01/2020"
         };
 
         private static string Cadastrar()
@@ -40,6 +40,7 @@ namespace CybeTo.Tests.Http
 
             var empresa = Get("api/Empresa/Get?EmpresaNumeroCNPJCPF=" + cnpj).Single();
             var idEmpresa = (long)empresa["idEmpresa"];
+            Assert.Equal(new DateTime(2020, 1, 15), (DateTime)empresa["EmpresaDataAbertura"]);
             Assert.Equal("01310-100", (string)Get("api/Endereco/Get?idempresa=" + idEmpresa).Single()["cep"]);
             var idUsuario = (long)Get("api/Empresausuario/Get?idempresa=" + idEmpresa).Single()["idusuario"];
             Assert.Equal(email, (string)Get("api/Usuario/Get?idUsuario=" + idUsuario).Single()["UsuarioEmail"]);

@@ -27,7 +27,7 @@ namespace CybeTo.Tests.Http
 
             Assert.Equal(new[] { "CNPJ informado inválido" }, Erros(Get("api/Utilidades/GetCnpjData?cnpj=12345678000196")));
 
-            Post("api/Empresa/NovoCliente", new { Nome = "Oficina", CNPJ = "98765432000198", IE = "1", Cep = "20011000", UsuarioEmail = Unico() + "@x.example", UsuarioSenha = "s", Abertura = "2015-06-03" });
+            Post("api/Empresa/NovoCliente", new { Nome = "Oficina", CNPJ = "98765432000198", IE = "1", Cep = "20011000", UsuarioEmail = Unico() + "@x.example", UsuarioSenha = "s", Abertura = "03/06/2015" });
             Assert.Equal(new[] { "CNPJ já cadastrado" }, Erros(Get("api/Utilidades/GetCnpjData?cnpj=98765432000198")));
         }
 
