@@ -33,8 +33,8 @@ namespace CybeTo.Infra.Repositorio.Dapper
         }
 
         /// <summary>
-        /// Numeric fields greater than zero match exactly and non-empty strings match as
-        /// substrings. The criteria are joined with " AND " after " where ".
+        /// Numeric fields greater than zero and the password match exactly; other non-empty strings
+        /// match as substrings. The criteria are joined with " AND " after " where ".
         /// </summary>
         private string CreateSearchFilter(Usuario usuarioSearchFilter)
         {
@@ -62,9 +62,8 @@ namespace CybeTo.Infra.Repositorio.Dapper
                 if (!string.IsNullOrEmpty(usuarioSearchFilter.UsuarioSenha))
                 {
                     if (filters.Count > 0) { filters.Add(" AND "); }
-                    // Like the other text fields, this column is compared with the bound value
-                    // wrapped in '%' on both sides.
-                    filters.Add("usuario.UsuarioSenha like '%' @UsuarioSenha '%'");
+                    // Unlike the other text fields, the password matches only as a whole.
+                    filters.Add("usuario.UsuarioSenha = @UsuarioSenha");
                 }
 
                 // Flags filter only when greater than zero; a value of 0 cannot be selected.

@@ -2,6 +2,7 @@
 //   ReceitaWS  GET  /v1/cnpj/{cnpj}    the company of that CNPJ, from dados.json
 //   ViaCEP     GET  /ws/{cep}/json/    the address of that CEP, from dados.json
 //   SendGrid   POST /v3/mail/send      keeps each mail it accepts as one file in the folder given; 202
+//                                      (400 when the sender's address is not an e-mail address)
 // A number not in dados.json answers 404. Usage: ServicosExternos.exe <port> <mail folder>
 using System;
 using System.IO;
@@ -65,6 +66,8 @@ namespace ServicosExternos
                     Responder(contexto, 401, new JObject { ["errors"] = new JArray(new JObject { ["message"] = "authorization required" }) });
                 else if (mensagem["personalizations"] == null || mensagem["from"]?["email"] == null || mensagem["content"] == null)
                     Responder(contexto, 400, new JObject { ["errors"] = new JArray(new JObject { ["message"] = "personalizations, from and content are required" }) });
+                else if (!Regex.IsMatch((string)mensagem["from"]["email"], @"^[^@\s]+@[^@\s]+\.[^@\s]+$"))
+                    Responder(contexto, 400, new JObject { ["errors"] = new JArray(new JObject { ["message"] = "from.email is not a valid address" }) });
                 else
                 {
                     File.WriteAllText(Path.Combine(pastaEmails, DateTime.UtcNow.ToString("yyyyMMddHHmmssfff") + "-" + Guid.NewGuid().ToString("N") + ".json"),

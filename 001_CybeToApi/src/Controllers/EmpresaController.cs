@@ -122,7 +122,7 @@ namespace CybeTo.Api.Controllers
                 var usuario = Mapper.Map<NovoClienteRequisicao, Usuario>(novoClienteRequisicao);
                 usuario.UsuarioSenha = Utilities.Hash(usuario.UsuarioSenha);
                 usuario.UsuarioAtivo = 1;
-                usuario.UsuarioExcluido = 1;
+                usuario.UsuarioExcluido = 0;
                 usuario.UsuarioDesde = DateTime.Now;
 
                 var empresa = Mapper.Map<NovoClienteRequisicao, Empresa>(novoClienteRequisicao);

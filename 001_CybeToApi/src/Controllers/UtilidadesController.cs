@@ -76,6 +76,9 @@ namespace CybeTo.Api.Controllers
                     }
                 }
 
+                if (!enviado)
+                    result.Add("Não foi possível enviar o e-mail.");
+
                 Ok(result);
             }
 
@@ -220,12 +223,13 @@ namespace CybeTo.Api.Controllers
             {
                 var httpRequest = HttpContext.Current.Request;
                 var file = httpRequest.Files["Image"];
-                if (!MimeMapping.GetMimeMapping(file.FileName).StartsWith("image/", StringComparison.OrdinalIgnoreCase))
+                var tipo = MimeMapping.GetMimeMapping(file.FileName);
+                if (!tipo.StartsWith("image/", StringComparison.OrdinalIgnoreCase) || tipo.Equals("image/svg+xml", StringComparison.OrdinalIgnoreCase))
                 {
                     return Request.CreateResponse(HttpStatusCode.BadRequest, "Tipo de arquivo inválido");
                 }
                 imageName = new String(Path.GetFileNameWithoutExtension(file.FileName).Take(10).ToArray()).Replace(" ", "-");
-                imageName = imageName + DateTime.Now.ToString("yymmssfff") + Path.GetExtension(file.FileName);
+                imageName = imageName + DateTime.Now.ToString("yyMMddHHmmssfff") + Path.GetExtension(file.FileName);
                 var filePath = HttpContext.Current.Server.MapPath("~/Image/" + imageName);
                 file.SaveAs(filePath);
             }

@@ -43,7 +43,9 @@ namespace CybeTo.Tests.Http
             Assert.Equal(new DateTime(2020, 1, 15), (DateTime)empresa["EmpresaDataAbertura"]);
             Assert.Equal("01310-100", (string)Get("api/Endereco/Get?idempresa=" + idEmpresa).Single()["cep"]);
             var idUsuario = (long)Get("api/Empresausuario/Get?idempresa=" + idEmpresa).Single()["idusuario"];
-            Assert.Equal(email, (string)Get("api/Usuario/Get?idUsuario=" + idUsuario).Single()["UsuarioEmail"]);
+            var usuario = Get("api/Usuario/Get?idUsuario=" + idUsuario).Single();
+            Assert.Equal(email, (string)usuario["UsuarioEmail"]);
+            Assert.Equal(0, (int)usuario["UsuarioExcluido"]);
 
             Assert.Equal(new[] { "E-mail já cadastrado", "CNPJ já cadastrado" }, Erros(Post("api/Empresa/NovoCliente", NovoCliente(email, cnpj))));
             Assert.Equal(new[] { "Cep inválido" }, Erros(Post("api/Empresa/NovoCliente", NovoCliente(Unico() + "@cliente.example", Unico(), "0131-00"))));
@@ -63,6 +65,8 @@ namespace CybeTo.Tests.Http
             Assert.Equal(email, (string)resposta["Email"]);
             Assert.Equal(assinatura, partes[2]);
             Assert.Equal(new[] { "Usuário ou senha inválidos" }, Erros(Post("api/Auth", new { Email = email, Password = "errada" })));
+            var senha = (string)Get("api/Usuario/Get?UsuarioEmail=" + email).Single()["UsuarioSenha"];
+            Assert.Empty(Get("api/Usuario/Get?UsuarioEmail=" + email + "&UsuarioSenha=" + senha.Substring(0, 8)));
         }
 
         [Fact]

@@ -52,10 +52,12 @@ namespace CybeTo.Tests.Http
             Assert.Contains("Celular: 11988887777", email);
 
             Assert.Equal(new[] { "Mensagem deve ser informada." }, Erros(Post("api/Utilidades", new { Nome = "Ana", Email = "ana@cliente.example" })));
+            var falha = Post("api/Utilidades", new { Nome = "Ana", Email = "ana", Mensagem = mensagem });
+            Assert.Equal("Não foi possível enviar o e-mail.", (string)falha["Errors"].Single()["Message"]);
         }
 
         [Fact]
-        public void Foto_png_e_gravada_em_Image_e_texto_e_recusado()
+        public void Foto_png_e_gravada_em_Image_e_texto_e_svg_sao_recusados()
         {
             var resposta = EnviarFoto("foto.png", new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A });
             Assert.Equal(HttpStatusCode.Created, resposta.StatusCode);
@@ -66,6 +68,7 @@ namespace CybeTo.Tests.Http
             var recusa = EnviarFoto("nota.txt", new byte[] { 0x6F, 0x69 });
             Assert.Equal(HttpStatusCode.BadRequest, recusa.StatusCode);
             Assert.Equal("Tipo de arquivo inválido", (string)JToken.Parse(recusa.Content.ReadAsStringAsync().Result));
+            Assert.Equal(HttpStatusCode.BadRequest, EnviarFoto("desenho.svg", new byte[] { 0x3C, 0x73, 0x76, 0x67, 0x2F, 0x3E }).StatusCode);
         }
 
         private static HttpResponseMessage EnviarFoto(string nome, byte[] conteudo)
