@@ -44,6 +44,7 @@ namespace CybeTo.Infra.Contexto
         {
             // Throws if no transaction is pending, unlike Commit, which does nothing in that case.
             Transaction.Rollback();
+            Transaction.Dispose();
             Transaction = null;
         }
 

@@ -25,7 +25,7 @@ namespace CybeTo.Tests
 
             var mensagens = new UsuarioValidator().Validate(usuario).Errors.Select(e => e.ErrorMessage).ToList();
 
-            Assert.Equal(new[] { "UsuarioEmail deve ser informado.", "UsuarioExcluido deve ser informado." }, mensagens);
+            Assert.Equal(new[] { "UsuarioEmail deve ser informado." }, mensagens);
         }
     }
 }

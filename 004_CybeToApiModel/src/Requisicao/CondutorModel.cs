@@ -43,11 +43,10 @@ namespace CybeTo.Api.Model.Requisicao
             // Up to 14 characters allows a formatted CPF such as "123.456.789-09" (14 characters)
             // as well as 11 bare digits.
             RuleFor(x => x.CondutorCPF).NotEmpty().WithMessage("CondutorCPF deve ser informado.").Length(0, 14).WithMessage("CondutorCPF não pode ser maior que 14.");
-            // The flag must be non-zero, so an int value of 0 is rejected for both Ativo and
-            // Excluido.
-            RuleFor(x => x.ContudorAtivo).NotEmpty().WithMessage("ContudorAtivo deve ser informado.");
+            // Both flags may be 0, for an inactive or a not deleted driver.
+            RuleFor(x => x.ContudorAtivo).NotNull().WithMessage("ContudorAtivo deve ser informado.");
             // CondutorDataExclusao has no rule. Its default DateTime.MinValue passes.
-            RuleFor(x => x.ContudorExcluido).NotEmpty().WithMessage("ContudorExcluido deve ser informado.");
+            RuleFor(x => x.ContudorExcluido).NotNull().WithMessage("ContudorExcluido deve ser informado.");
         }
     }
 }

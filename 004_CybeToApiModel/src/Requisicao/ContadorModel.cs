@@ -31,9 +31,9 @@ namespace CybeTo.Api.Model.Requisicao
             // Only presence and a maximum of 50 characters are enforced; the e-mail format is not
             // checked.
             RuleFor(x => x.ContadorEmail).NotEmpty().WithMessage("ContadorEmail deve ser informado.").Length(0, 50).WithMessage("ContadorEmail não pode ser maior que 50.");
-            // Flags must be non-zero, so the value 0 fails validation.
-            RuleFor(x => x.ContadorAtivo).NotEmpty().WithMessage("ContadorAtivo deve ser informado.");
-            RuleFor(x => x.ContadorExcluido).NotEmpty().WithMessage("ContadorExcluido deve ser informado.");
+            // Both flags may be 0.
+            RuleFor(x => x.ContadorAtivo).NotNull().WithMessage("ContadorAtivo deve ser informado.");
+            RuleFor(x => x.ContadorExcluido).NotNull().WithMessage("ContadorExcluido deve ser informado.");
         }
     }
 }

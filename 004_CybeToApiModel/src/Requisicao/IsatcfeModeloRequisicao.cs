@@ -40,8 +40,8 @@ namespace CybeTo.Api.Model.Requisicao
     }
 
     /// <summary>
-    /// Every rule is NotEmpty. On long and decimal fields this rejects only 0 or 0m. Negative
-    /// values pass.
+    /// On long and decimal fields NotEmpty rejects only 0 or 0m. Negative values pass. The tax
+    /// rates and values, "outros" and the discount use NotNull, so they may be 0.
     /// </summary>
     public class IsatcfeValidator : AbstractValidator<IsatcfeModelRequisicao>
     {
@@ -57,22 +57,22 @@ namespace CybeTo.Api.Model.Requisicao
             RuleFor(x => x.ISATCFeCstPis).NotEmpty().WithMessage("ISATCFeCstPis deve ser informado.");
             RuleFor(x => x.ISATCFeCstCofins).NotEmpty().WithMessage("ISATCFeCstCofins deve ser informado.");
             RuleFor(x => x.ISATCFeCSOSN).NotEmpty().WithMessage("ISATCFeCSOSN deve ser informado.");
-            // Every monetary value, quantity and rate must be non-zero. A coupon item with no
-            // discount, no "outros" or a 0% tax rate is therefore rejected.
+            // Unit value, quantity and totals must be non-zero. A coupon item with no discount, no
+            // "outros" or a 0% tax rate passes.
             RuleFor(x => x.ISATCFeValorUnitario).NotEmpty().WithMessage("ISATCFeValorUnitario deve ser informado.");
             RuleFor(x => x.ISATCFeQtde).NotEmpty().WithMessage("ISATCFeQtde deve ser informado.");
             RuleFor(x => x.ISATCFeValorProdutos).NotEmpty().WithMessage("ISATCFeValorProdutos deve ser informado.");
-            RuleFor(x => x.ISATCFeAliquotaIcms).NotEmpty().WithMessage("ISATCFeAliquotaIcms deve ser informado.");
-            RuleFor(x => x.ISATCFeAliquotaIPI).NotEmpty().WithMessage("ISATCFeAliquotaIPI deve ser informado.");
-            RuleFor(x => x.ISATCFeAliquotaPis).NotEmpty().WithMessage("ISATCFeAliquotaPis deve ser informado.");
-            RuleFor(x => x.ISATCFeAliquotaCofins).NotEmpty().WithMessage("ISATCFeAliquotaCofins deve ser informado.");
-            RuleFor(x => x.ISATCFeValorIcms).NotEmpty().WithMessage("ISATCFeValorIcms deve ser informado.");
-            RuleFor(x => x.ISATCFeValorIPI).NotEmpty().WithMessage("ISATCFeValorIPI deve ser informado.");
-            RuleFor(x => x.ISATCFeValorPis).NotEmpty().WithMessage("ISATCFeValorPis deve ser informado.");
-            RuleFor(x => x.ISATCFeValorCofins).NotEmpty().WithMessage("ISATCFeValorCofins deve ser informado.");
+            RuleFor(x => x.ISATCFeAliquotaIcms).NotNull().WithMessage("ISATCFeAliquotaIcms deve ser informado.");
+            RuleFor(x => x.ISATCFeAliquotaIPI).NotNull().WithMessage("ISATCFeAliquotaIPI deve ser informado.");
+            RuleFor(x => x.ISATCFeAliquotaPis).NotNull().WithMessage("ISATCFeAliquotaPis deve ser informado.");
+            RuleFor(x => x.ISATCFeAliquotaCofins).NotNull().WithMessage("ISATCFeAliquotaCofins deve ser informado.");
+            RuleFor(x => x.ISATCFeValorIcms).NotNull().WithMessage("ISATCFeValorIcms deve ser informado.");
+            RuleFor(x => x.ISATCFeValorIPI).NotNull().WithMessage("ISATCFeValorIPI deve ser informado.");
+            RuleFor(x => x.ISATCFeValorPis).NotNull().WithMessage("ISATCFeValorPis deve ser informado.");
+            RuleFor(x => x.ISATCFeValorCofins).NotNull().WithMessage("ISATCFeValorCofins deve ser informado.");
             RuleFor(x => x.ISATCFeValorAproximadoImpostos).NotEmpty().WithMessage("ISATCFeValorAproximadoImpostos deve ser informado.");
-            RuleFor(x => x.ISATCFeValorOutros).NotEmpty().WithMessage("ISATCFeValorOutros deve ser informado.");
-            RuleFor(x => x.ISATCFeValorDesconto).NotEmpty().WithMessage("ISATCFeValorDesconto deve ser informado.");
+            RuleFor(x => x.ISATCFeValorOutros).NotNull().WithMessage("ISATCFeValorOutros deve ser informado.");
+            RuleFor(x => x.ISATCFeValorDesconto).NotNull().WithMessage("ISATCFeValorDesconto deve ser informado.");
             // Nothing compares the final value with unit value × quantity. For example, 3 × 5.00
             // sent as 20.00 is accepted.
             RuleFor(x => x.ISATCFeValorProdutosFinal).NotEmpty().WithMessage("ISATCFeValorProdutosFinal deve ser informado.");

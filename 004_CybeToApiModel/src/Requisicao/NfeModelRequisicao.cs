@@ -27,7 +27,7 @@ namespace CybeTo.Api.Model.Requisicao
         public System.Int32 NFeSerie { get; set; }
         /// <summary>
         /// Date and time travel as separate DateTime and TimeSpan values. A missing value defaults
-        /// to DateTime.MinValue or TimeSpan.Zero, and NotEmpty rejects those defaults.
+        /// to DateTime.MinValue, which NotEmpty rejects, or TimeSpan.Zero, which passes as midnight.
         /// </summary>
         public System.DateTime NFeDataEmissao { get; set; }
         public System.TimeSpan NFeHoraEmissao { get; set; }

@@ -28,9 +28,9 @@ namespace CybeTo.Api.Model.Requisicao
             RuleFor(x => x.PessoaNumero).NotEmpty().WithMessage("PessoaNumero deve ser informado.").Length(0, 10).WithMessage("PessoaNumero não pode ser maior que 10.");
             RuleFor(x => x.PessoaCep).NotEmpty().WithMessage("PessoaCep deve ser informado.").Length(0, 15).WithMessage("PessoaCep não pode ser maior que 15.");
             RuleFor(x => x.PessoaBairro).NotEmpty().WithMessage("PessoaBairro deve ser informado.").Length(0, 60).WithMessage("PessoaBairro não pode ser maior que 60.");
-            // PessoaAtivo and PessoaExcluido must be non-default, so 0 or false fails here.
-            RuleFor(x => x.PessoaAtivo).NotEmpty().WithMessage("PessoaAtivo deve ser informado.");
-            RuleFor(x => x.PessoaExcluido).NotEmpty().WithMessage("PessoaExcluido deve ser informado.");
+            // PessoaAtivo and PessoaExcluido may be 0.
+            RuleFor(x => x.PessoaAtivo).NotNull().WithMessage("PessoaAtivo deve ser informado.");
+            RuleFor(x => x.PessoaExcluido).NotNull().WithMessage("PessoaExcluido deve ser informado.");
         }
     }
 }

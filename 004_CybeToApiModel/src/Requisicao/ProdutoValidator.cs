@@ -6,7 +6,7 @@ namespace CybeTo.Api.Model.Requisicao
     {
         /// <summary>
         /// NotEmpty on the numeric and date fields rejects their defaults. A weight, volume or unit
-        /// price of 0 fails, as does a TimeSpan of zero.
+        /// price of 0 fails.
         /// </summary>
         public ProdutoValidator()
         {
@@ -23,13 +23,13 @@ namespace CybeTo.Api.Model.Requisicao
             RuleFor(x => x.ProdutoPesoBruto).NotEmpty().WithMessage("ProdutoPesoBruto deve ser informado.");
             RuleFor(x => x.ProdutoVolume).NotEmpty().WithMessage("ProdutoVolume deve ser informado.");
             RuleFor(x => x.ProdutoValorUnitario).NotEmpty().WithMessage("ProdutoValorUnitario deve ser informado.");
-            RuleFor(x => x.ProdutoCompraComSubstuicao).NotEmpty().WithMessage("ProdutoCompraComSubstuicao deve ser informado.");
+            RuleFor(x => x.ProdutoCompraComSubstuicao).NotNull().WithMessage("ProdutoCompraComSubstuicao deve ser informado.");
             RuleFor(x => x.ProdutoDataCadastro).NotEmpty().WithMessage("ProdutoDataCadastro deve ser informado.");
-            // A ProdutoHoraCadastro of TimeSpan.Zero (midnight) counts as not informed.
-            RuleFor(x => x.ProdutoHoraCadastro).NotEmpty().WithMessage("ProdutoHoraCadastro deve ser informado.");
+            // A ProdutoHoraCadastro of TimeSpan.Zero (midnight) passes, and the flags may be 0.
+            RuleFor(x => x.ProdutoHoraCadastro).NotNull().WithMessage("ProdutoHoraCadastro deve ser informado.");
             RuleFor(x => x.ProdutoUsuarioCadastro).NotEmpty().WithMessage("ProdutoUsuarioCadastro deve ser informado.").Length(0, 20).WithMessage("ProdutoUsuarioCadastro não pode ser maior que 20.");
-            RuleFor(x => x.ProdutoAtivo).NotEmpty().WithMessage("ProdutoAtivo deve ser informado.");
-            RuleFor(x => x.ProdutoExcluido).NotEmpty().WithMessage("ProdutoExcluido deve ser informado.");
+            RuleFor(x => x.ProdutoAtivo).NotNull().WithMessage("ProdutoAtivo deve ser informado.");
+            RuleFor(x => x.ProdutoExcluido).NotNull().WithMessage("ProdutoExcluido deve ser informado.");
         }
     }
 }

@@ -20,11 +20,9 @@ namespace CybeTo.Api.Model.Requisicao
         RuleFor(x => x.TransportadoraNumero).NotEmpty().WithMessage("TransportadoraNumero deve ser informado.").Length(0, 10).WithMessage("TransportadoraNumero não pode ser maior que 10.");
         RuleFor(x => x.TransportadoraCep).NotEmpty().WithMessage("TransportadoraCep deve ser informado.").Length(0, 15).WithMessage("TransportadoraCep não pode ser maior que 15.");
         RuleFor(x => x.TransportadoraBairro).NotEmpty().WithMessage("TransportadoraBairro deve ser informado.").Length(0, 60).WithMessage("TransportadoraBairro não pode ser maior que 60.");
-        // Because NotEmpty rejects 0, these flags must be nonzero to pass, so a value of 0 can
-        // never be submitted.
-        RuleFor(x => x.TransportadoraAtivo).NotEmpty().WithMessage("TransportadoraAtivo deve ser informado.");
-        // This rejects 0 like the Ativo flag above.
-        RuleFor(x => x.TransportadoraExcluido).NotEmpty().WithMessage("TransportadoraExcluido deve ser informado.");
+        // Both flags may be 0, for an inactive or a not deleted carrier.
+        RuleFor(x => x.TransportadoraAtivo).NotNull().WithMessage("TransportadoraAtivo deve ser informado.");
+        RuleFor(x => x.TransportadoraExcluido).NotNull().WithMessage("TransportadoraExcluido deve ser informado.");
         }
     }
 }

@@ -13,12 +13,12 @@ namespace CybeTo.Api.Model.Requisicao
         // A DateTime left at its default fails NotEmpty, so the creation date must be set by the
         // caller.
         RuleFor(x => x.UnidadeDataCadastro).NotEmpty().WithMessage("UnidadeDataCadastro deve ser informado.");
-        // Zero time, midnight, is rejected as empty.
-        RuleFor(x => x.UnidadeHoraCadastro).NotEmpty().WithMessage("UnidadeHoraCadastro deve ser informado.");
+        // Zero time, midnight, passes.
+        RuleFor(x => x.UnidadeHoraCadastro).NotNull().WithMessage("UnidadeHoraCadastro deve ser informado.");
         RuleFor(x => x.UnidadeUsuarioCadastro).NotEmpty().WithMessage("UnidadeUsuarioCadastro deve ser informado.").Length(0, 20).WithMessage("UnidadeUsuarioCadastro não pode ser maior que 20.");
-        RuleFor(x => x.UnidadeAtivo).NotEmpty().WithMessage("UnidadeAtivo deve ser informado.");
-        // As with UnidadeAtivo, a value of 0 is rejected.
-        RuleFor(x => x.UsuarioExcluido).NotEmpty().WithMessage("UsuarioExcluido deve ser informado.");
+        RuleFor(x => x.UnidadeAtivo).NotNull().WithMessage("UnidadeAtivo deve ser informado.");
+        // As with UnidadeAtivo, a value of 0 passes.
+        RuleFor(x => x.UsuarioExcluido).NotNull().WithMessage("UsuarioExcluido deve ser informado.");
         }
     }
 }

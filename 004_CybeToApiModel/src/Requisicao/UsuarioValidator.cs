@@ -13,8 +13,8 @@ namespace CybeTo.Api.Model.Requisicao
             // The property types are declared elsewhere. For value types, NotEmpty fails on the
             // type's default value.
             RuleFor(x => x.UsuarioDesde).NotEmpty().WithMessage("UsuarioDesde deve ser informado.");
-            RuleFor(x => x.UsuarioAtivo).NotEmpty().WithMessage("UsuarioAtivo deve ser informado.");
-            RuleFor(x => x.UsuarioExcluido).NotEmpty().WithMessage("UsuarioExcluido deve ser informado.");
+            RuleFor(x => x.UsuarioAtivo).NotNull().WithMessage("UsuarioAtivo deve ser informado.");
+            RuleFor(x => x.UsuarioExcluido).NotNull().WithMessage("UsuarioExcluido deve ser informado.");
         }
     }
 }

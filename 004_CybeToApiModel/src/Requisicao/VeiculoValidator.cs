@@ -42,9 +42,9 @@ namespace CybeTo.Api.Model.Requisicao
             RuleFor(x => x.VeiculoCargaKilo).NotEmpty().WithMessage("VeiculoCargaKilo deve ser informado.");
             RuleFor(x => x.VeiculoCargaM3).NotEmpty().WithMessage("VeiculoCargaM3 deve ser informado.");
             RuleFor(x => x.VeiculoTipoCarroceria).NotEmpty().WithMessage("VeiculoTipoCarroceria deve ser informado.");
-            // On these int flags, NotEmpty rejects 0, so only non-zero values pass.
-            RuleFor(x => x.VeiculoAtivo).NotEmpty().WithMessage("VeiculoAtivo deve ser informado.");
-            RuleFor(x => x.VeiculoExcluido).NotEmpty().WithMessage("VeiculoExcluido deve ser informado.");
+            // These int flags may be 0.
+            RuleFor(x => x.VeiculoAtivo).NotNull().WithMessage("VeiculoAtivo deve ser informado.");
+            RuleFor(x => x.VeiculoExcluido).NotNull().WithMessage("VeiculoExcluido deve ser informado.");
         }
     }
 }

@@ -87,6 +87,37 @@ namespace CybeTo.Tests.Http
             Assert.Empty(Get(busca));
         }
 
+        // controller, key given by the caller, fields that an ordinary record leaves at zero, false or midnight
+        public static IEnumerable<object[]> Zerados => new[]
+        {
+            new object[] { "Condutor", null, "ContudorAtivo ContudorExcluido" },
+            new object[] { "Contador", null, "ContadorAtivo ContadorExcluido" },
+            new object[] { "Isatcfe", "IdSATCFe", "ISATCFeAliquotaIcms ISATCFeAliquotaIPI ISATCFeAliquotaPis ISATCFeAliquotaCofins ISATCFeValorIcms ISATCFeValorIPI ISATCFeValorPis ISATCFeValorCofins ISATCFeValorOutros ISATCFeValorDesconto" },
+            new object[] { "Nfe", "IdNFe", "NFeHoraEmissao NFeValorICMS NFeValorIPI NFeValorPis NFeValorCofins NFeValorOutros NFeValorDesconto NFeEnviadaSefaz NFeCanceladaSefaz NFeAtivo NFeExcluida NFeExcluido" },
+            new object[] { "Pagamento", "idPagamento", "PagamentoAtivo PagamentoExcluido" },
+            new object[] { "Pessoa", null, "PessoaAtivo PessoaExcluido" },
+            new object[] { "Produto", null, "ProdutoCompraComSubstuicao ProdutoHoraCadastro ProdutoAtivo ProdutoExcluido" },
+            new object[] { "Satcfe", "IdSATCFe", "SATCFeHoraEmissao SATCFeValorIcms SATCFeValorIPI SATCFeValorPis SATCFeValorCofins SATCFeValorOutros SATCFeDesconto SATCFeValorTroco SATCFeExcluido" },
+            new object[] { "Transportadora", null, "TransportadoraAtivo TransportadoraExcluido" },
+            new object[] { "Unidade", null, "UnidadeHoraCadastro UnidadeAtivo UsuarioExcluido" },
+            new object[] { "Veiculo", null, "VeiculoAtivo VeiculoExcluido" },
+        };
+
+        [Theory]
+        [MemberData(nameof(Zerados))]
+        public void Registro_com_zero_nas_marcas_impostos_e_descontos_e_aceito(string controlador, string chave, string campos)
+        {
+            var modelo = typeof(CfopModelRequisicao).Assembly.GetType("CybeTo.Api.Model.Requisicao." + controlador + "ModelRequisicao");
+            var corpo = Preencher(modelo);
+            if (chave != null)
+                corpo[chave] = (long)Sorteio.Next(1000000, int.MaxValue);
+            foreach (var campo in campos.Split(' '))
+                corpo[campo] = corpo[campo] is bool ? (object)false : corpo[campo] is string ? "00:00:00" : (object)0;
+
+            var adicao = Post("api/" + controlador, corpo);
+            Assert.True((bool?)adicao["IsValid"] == true, controlador + ": " + adicao);
+        }
+
         [Fact]
         public void Excluir_um_id_que_nao_existe_nao_falha()
         {
