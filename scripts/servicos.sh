@@ -6,12 +6,12 @@ PIDS=()
 PORTA_WEB="${PORTA_WEB:-8080}"
 PORTA_FASTCGI="${PORTA_FASTCGI:-9000}"
 export URL_BASE="http://127.0.0.1:$PORTA_WEB"
-export PASTA_WEB="$RAIZ/001_CybeToApi/src"
+export PASTA_WEB="$RAIZ/src/CybeTo.Api"
 export PASTA_EMAILS="$RUN/emails"
 
 # One value of the connection string "Connection" in the program's Web.config, e.g. Port.
 conexao() {
-    sed -n 's/.*name="Connection" connectionString="\([^"]*\)".*/\1/p' "$RAIZ/001_CybeToApi/src/Web.config" \
+    sed -n 's/.*name="Connection" connectionString="\([^"]*\)".*/\1/p' "$RAIZ/src/CybeTo.Api/Web.config" \
         | tr ';' '\n' | sed -n "s/^$1=//p"
 }
 
@@ -40,7 +40,7 @@ iniciar_banco() {
         [ "${1:-}" = limpo ] && echo "DROP DATABASE IF EXISTS cloudnfesatcfe;"
         echo "CREATE USER IF NOT EXISTS '$(conexao Uid)'@'127.0.0.1' IDENTIFIED BY '$(conexao Pwd)';"
         echo "GRANT ALL ON cloudnfesatcfe.* TO '$(conexao Uid)'@'127.0.0.1';"
-        cat "$RAIZ/002_CybeToInfraContexto/sql/cloudnfesatcfe.sql"
+        cat "$RAIZ/src/CybeTo.Infra.Contexto/sql/cloudnfesatcfe.sql"
     } | mariadb --socket="$socket" -uroot
 }
 

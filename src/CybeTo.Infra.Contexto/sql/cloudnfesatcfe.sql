@@ -1,4 +1,4 @@
--- Schema of the database cloudnfesatcfe: one table per mapper in 002_CybeToInfraContexto/src/Mapeamento,
+-- Schema of the database cloudnfesatcfe: one table per mapper in src/CybeTo.Infra.Contexto/Mapeamento,
 -- with the mapper's columns and key (AUTO_INCREMENT where it says KeyType.Identity; where it sets no
 -- key, the first mapped column, assigned by the caller). Types follow the entity's properties.
 -- Loading it again changes nothing: tables and rows that exist are kept.
