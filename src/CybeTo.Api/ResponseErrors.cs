@@ -16,9 +16,9 @@ namespace CybeTo.Api
         {
 
             List<string> Erros = new List<string>();
-            foreach (ModelState modelState2 in modelState.Values)
+            foreach (ModelState estado in modelState.Values)
             {
-                foreach (ModelError error in modelState2.Errors)
+                foreach (ModelError error in estado.Errors)
                 {
                     // Errors raised from binding exceptions carry an empty message, so blank
                     // entries can appear here.
@@ -26,8 +26,7 @@ namespace CybeTo.Api
                 }
             }
 
-            var objeto = new ResponsePackage(obj, Erros);
-            return objeto;
+            return new ResponsePackage(obj, Erros);
         }
     }
 

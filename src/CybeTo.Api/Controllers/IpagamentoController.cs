@@ -42,10 +42,10 @@ namespace CybeTo.Api.Controllers
             try
             {
                 var model = Mapper.Map<IpagamentoModelRequisicao, Ipagamento>(ipagamentoModelRequisicao);
-                var listUser = _appServico.BuscarComFiltros(model);
+                var lista = _appServico.BuscarComFiltros(model);
                 // The result is serialized here with Newtonsoft, so the action returns the JSON as
                 // a string.
-                retorno = JsonConvert.SerializeObject(listUser);
+                retorno = JsonConvert.SerializeObject(lista);
             }
             catch (Exception ex)
             {

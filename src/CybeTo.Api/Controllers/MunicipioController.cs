@@ -43,10 +43,10 @@ namespace CybeTo.Api.Controllers
             try
             {
                 var model = Mapper.Map<MunicipioModelRequisicao, Municipio>(municipioModelRequisicao);
-                var listUser = _appServico.BuscarComFiltros(model);
+                var lista = _appServico.BuscarComFiltros(model);
                 // The list is serialized with Newtonsoft here, and the action returns that JSON
                 // text as a string.
-                retorno = JsonConvert.SerializeObject(listUser);
+                retorno = JsonConvert.SerializeObject(lista);
             }
             catch (Exception ex)
             {
